@@ -71,6 +71,7 @@ namespace Glad.Droid
 
         protected override void OnNewIntent(Intent intent)
         {
+            this.Intent = intent;
             BranchAndroid.getInstance().SetNewUrl(intent.Data, intent.Extras);
         }
 

@@ -1,0 +1,11 @@
+namespace Core
+{
+    using System.Collections.Generic;
+
+    public interface IConfig
+    {
+        string AppIconName { get; }
+        string Theme { get; }
+        IDictionary<string, object> ThemeOverrides { get; }
+    }
+}
